@@ -24,7 +24,7 @@ namespace SmrtBioritmic
 
 			// Equal instants are rejected too, so the birth date is always strictly earlier than
 			// the current date.
-			if(dtBorn.Ticks >= dtCurr.Ticks) throw new ArgumentOutOfRangeException("Date of your birth must be less than current date.");
+			if(dtBorn.Ticks >= dtCurr.Ticks) throw new ArgumentOutOfRangeException("dtBorn", "Date of your birth must be less than current date.");
 
 			m_dtBorn = dtBorn;
 			m_dtCurr = dtCurr;
