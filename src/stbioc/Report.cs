@@ -1,6 +1,7 @@
 using System;
 using System.IO; // for Stream, FileStream
 using System.Drawing; // for Bitmap
+using System.Drawing.Imaging; // for ImageFormat
 using StRes;
 
 
@@ -36,8 +37,16 @@ namespace stbioc
 			
 			Graphics g = Graphics.FromImage(bm);
 
-			// OpenOrCreate creates the file when absent, and an existing file is not truncated.
-			FileStream WriteFile = new FileStream(FileName,FileMode.OpenOrCreate,FileAccess.Write);
+			// a line each state
+			Font font = new Font(FontFamily.GenericSansSerif, 12);
+			g.DrawString("Physical: " + TF.ToString("0.000"), font, Brushes.Black, 10, 10);
+			g.DrawString("Emotional: " + TE.ToString("0.000"), font, Brushes.Black, 10, 45);
+			g.DrawString("Intellectual: " + TI.ToString("0.000"), font, Brushes.Black, 10, 80);
+			font.Dispose();
+
+			// Create truncates an existing file, so nothing of an older report stays.
+			FileStream WriteFile = new FileStream(FileName,FileMode.Create,FileAccess.Write);
+			bm.Save(WriteFile, ImageFormat.Png);
 			WriteFile.Close();
 
 		
