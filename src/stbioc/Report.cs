@@ -36,24 +36,26 @@ namespace stbioc
 			myStream.Close();
 			
 			Graphics g = Graphics.FromImage(bm);
+			// the graphics and bitmap are released even when the file cannot be opened
+			try
+			{
+				// a line each state
+				Font font = new Font(FontFamily.GenericSansSerif, 12);
+				g.DrawString("Physical: " + TF.ToString("0.000"), font, Brushes.Black, 10, 10);
+				g.DrawString("Emotional: " + TE.ToString("0.000"), font, Brushes.Black, 10, 45);
+				g.DrawString("Intellectual: " + TI.ToString("0.000"), font, Brushes.Black, 10, 80);
+				font.Dispose();
 
-			// a line each state
-			Font font = new Font(FontFamily.GenericSansSerif, 12);
-			g.DrawString("Physical: " + TF.ToString("0.000"), font, Brushes.Black, 10, 10);
-			g.DrawString("Emotional: " + TE.ToString("0.000"), font, Brushes.Black, 10, 45);
-			g.DrawString("Intellectual: " + TI.ToString("0.000"), font, Brushes.Black, 10, 80);
-			font.Dispose();
-
-			// Create truncates an existing file, so nothing of an older report stays.
-			FileStream WriteFile = new FileStream(FileName,FileMode.Create,FileAccess.Write);
-			bm.Save(WriteFile, ImageFormat.Png);
-			WriteFile.Close();
-
-		
-			g.Dispose();
-
-
-			bm.Dispose();
+				// Create truncates an existing file, so nothing of an older report stays.
+				FileStream WriteFile = new FileStream(FileName,FileMode.Create,FileAccess.Write);
+				bm.Save(WriteFile, ImageFormat.Png);
+				WriteFile.Close();
+			}
+			finally
+			{
+				g.Dispose();
+				bm.Dispose();
+			}
 		}
 	}
 }
