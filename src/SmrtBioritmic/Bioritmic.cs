@@ -55,14 +55,14 @@ namespace SmrtBioritmic
 			// The month loops then add the whole months in between; for Jan 30 to Mar 2 of one
 			// year, February adds 28, giving 31.
 			if(m_dtBorn.Year == m_dtCurr.Year)
-				Variant2();
+				AddMonthsBetween();
 			else
-				Variant3();
+				AddMonthsAndYearsBetween();
 
 			return Days;
 		}
 
-		private void Variant2()
+		private void AddMonthsBetween()
 		{			
 			for(int i=m_dtBorn.Month+1; i < m_dtCurr.Month; i++)
 			{
@@ -73,7 +73,7 @@ namespace SmrtBioritmic
 			}
 		}
 
-		private void Variant3()
+		private void AddMonthsAndYearsBetween()
 		{						
 			// years           
 			for(int i=m_dtBorn.Month+1; (i <= 12); i++)
