@@ -111,8 +111,7 @@ namespace SmrtBioritmic
 		//function for a finding of relative state (T) bioritmic for emotional form
 		public double FindTE(int days)
 		{
-			double ret = Math.Sin(days * 0.2210357842679645); // f(x) = sin(wx)
-			return ret;
+			return Math.Sin(days * 0.2210357842679645); // f(x) = sin(wx)
 		}
 		
 		//function for a finding of relative state (T) bioritmic for intellectual form
